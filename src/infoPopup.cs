@@ -116,7 +116,7 @@ public class infoPopup : MonoBehaviour {
 					muestra=false;
 				}
 				if(GUI.Button(new Rect(W*135f/534f,H*288f/383f,W*281f/534f,H*37f/383f),elvetix,testStyle)){
-					Application.OpenURL("mailto: info@studio.example");
+					Application.OpenURL("mailto:info@studio.example");
 					muestra=false;
 				}
 				if(GUI.Button(new Rect(W*135f/534f,H*325f/383f,W*281f/534f,H*37f/383f),elvetix,testStyle)){

@@ -41,9 +41,7 @@ public class trackerIPAD : MonoBehaviour {
 		// The picture appears only when both handlers report their marker as lost.
 		if ((DefaultTrackableEventHandler2.perdido2)&&(DefaultTrackableEventHandler.perdido))
 		{
-			// The Rect is fixed at 272 by 186, so the TL, TT, W and H values from Update do not
-			// affect it.
-			if (GUI.Button(new Rect(Screen.width/2-136,Screen.height/2-93,272,186),marker,transparente))
+			if (GUI.Button(new Rect(TL,TT,W,H),marker,transparente))
 			{
 				Debug.Log("has pulsado");
 				Application.OpenURL("http://app-blog.example");

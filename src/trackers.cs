@@ -61,9 +61,7 @@ public class trackers : MonoBehaviour {
 		transparente.fixedHeight=186;
 		if ((DefaultTrackableEventHandler2.perdido2)&&(DefaultTrackableEventHandler.perdido))
 		{
-			// 186/2 = 93, so this centres a 272 by 186 button; the values computed in Update are
-			// not used here.
-			if (GUI.Button(new Rect(Screen.width/2-136,Screen.height/2-186/2,272,186),marker,transparente))
+			if (GUI.Button(new Rect(TL,TT,W,H),marker,transparente))
 			{
 				Debug.Log("has pulsado");
 				Application.OpenURL("http://app-blog.example");

@@ -31,6 +31,11 @@ public class InfoPopupTests : Session {
 		else Assert.Contains(link, output);
 	}
 
+	[Fact]
+	public void TheMailHotspotInLandscapeOpensTheSameAddress() {
+		Assert.Contains("OpenURL mailto:info@studio.example\n", Run("screen 1280 720 326 LandscapeLeft", Help, Tap(100, 700), Tap(600, 510)));
+	}
+
 	[Theory]
 	[InlineData("screen 1280 720 326 LandscapeLeft", 700, "group (284, 109.36, 712, 501.28)", "GUITexture (0, 0, 1280, 146)")]
 	[InlineData("screen 768 1024 160 Portrait", 1000, "group (144, 343.03, 480, 337.94)", "GUITexture (0, 0, 768, 87.75)")]

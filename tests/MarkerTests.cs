@@ -36,15 +36,16 @@ public class MarkerTests : Session {
 			Tap(320, 480), "show", "track DefaultTrackableEventHandler TRACKED", "frames 1", "show");
 		Assert.Contains("Log has pulsado", output);
 		Assert.Contains("OpenURL http://app-blog.example", output);
+		Assert.Contains("button (48, 294, 544, 372) marker", output);
 		Assert.Equal(1, Count(output, " marker "));
 	}
 
 	[Theory]
-	[InlineData("trackers", "DefaultTrackableEventHandler2")]
-	[InlineData("trackerIPAD", "DefaultTrackableEventHandler")]
-	public void TheMarkerPictureHidesWhileEitherMarkerIsSeen(string picture, string handler) {
+	[InlineData("trackers", "DefaultTrackableEventHandler2", "button (248, 419, 272, 186) marker")]
+	[InlineData("trackerIPAD", "DefaultTrackableEventHandler", "button (169, 282, 430, 460) marker")]
+	public void TheMarkerPictureHidesWhileEitherMarkerIsSeen(string picture, string handler, string button) {
 		string output = Run("screen 768 1024 160 Portrait", string.Format(Holiday, picture + " DefaultTrackableEventHandler DefaultTrackableEventHandler2"),
 			"show", "track " + handler + " DETECTED", "frames 1", "show", "track " + handler + " NOT_FOUND", "frames 1", "show");
-		Assert.Equal(2, Count(output, " marker "));
+		Assert.Equal(2, Count(output, button));
 	}
 }
