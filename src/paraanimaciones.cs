@@ -8,8 +8,8 @@ public class paraanimaciones : MonoBehaviour {
 	private bool muestra;
 	public float minTime=2;
 	private bool primeraanimacion=true;
-	private float fingerStartTime;
-	private float gestureTime;
+	private float inicioPerdido;
+	private float tiempoPerdido;
 	private bool primertiempo=true;
 	public Texture2D marker;
 	public bool tablet;
@@ -53,7 +53,7 @@ public class paraanimaciones : MonoBehaviour {
 		if(!DefaultTrackableEventHandler_MELRADEX.cogido && !DefaultTrackableEventHandler_MELRADEX2.cogido && !DefaultTrackableEventHandler_MELRADEX3.cogido && !DefaultTrackableEventHandler_MELRADEX4.cogido && !DefaultTrackableEventHandler_MELRADEX5.cogido){
 
 			if(primertiempo){
-				fingerStartTime=Time.time;
+				inicioPerdido=Time.time;
 				primertiempo=false;
 			}
 			this.gameObject.animation.Stop();
@@ -62,12 +62,12 @@ public class paraanimaciones : MonoBehaviour {
 		}
 		if(DefaultTrackableEventHandler_MELRADEX.cogido || DefaultTrackableEventHandler_MELRADEX2.cogido || DefaultTrackableEventHandler_MELRADEX3.cogido || DefaultTrackableEventHandler_MELRADEX4.cogido || DefaultTrackableEventHandler_MELRADEX5.cogido ){
 			if(muestra){		
-					// gestureTime is how long the marker was lost. The animation replays only
+					// tiempoPerdido is how long the marker was lost. The animation replays only
 					// after more than minTime, or on the first detection. Example: with minTime 2,
 					// a 1.5 s loss leaves it stopped.
-					gestureTime=Time.time-fingerStartTime;
+					tiempoPerdido=Time.time-inicioPerdido;
 					primertiempo=true;
-					if(gestureTime>minTime || primeraanimacion){
+					if(tiempoPerdido>minTime || primeraanimacion){
 						this.gameObject.animation.Play();
 						primeraanimacion=false;
 					}
