@@ -164,7 +164,7 @@ public class SplashScreen : MonoBehaviour {
 				}
 				break;
 			case FadeStatus.FadeOut:
-				alpha += -fadeSpeed * Time.deltaTime;
+				alpha -= fadeSpeed * Time.deltaTime;
 				break;
 		}
 	}
@@ -174,7 +174,7 @@ public class SplashScreen : MonoBehaviour {
 		if (splashLogo != null) /* might get deleted at the end of Fade Out */ {
 			Color c = GUI.color;
 			// Clamped because alpha briefly leaves 0..1 between Update and OnGUI.
-			GUI.color = new Color(c.r, GUI.color.g, GUI.color.b, Mathf.Clamp01(alpha));
+			GUI.color = new Color(c.r, c.g, c.b, Mathf.Clamp01(alpha));
 			// Draw the logo
 			GUI.DrawTexture(this.splashLogoPos, splashLogo);
 			
