@@ -130,7 +130,7 @@ public class infoPopup : MonoBehaviour {
 		}
 		// Uses sizes set in the orientation branches above. If the orientation matches neither
 		// branch, the previous frame's values, or zero, are used.
-		if(GUI.Button(new Rect(0+anchologos,Screen.height-altofondo,Screen.width-anchologos-anchoicono,altofondo),textura,testStyle)||GUI.Button(new Rect(Screen.width-anchoicono,Screen.height-altoicono,anchoicono,altoicono),icono,transparenteicono)){
+		if(GUI.Button(new Rect(anchologos,Screen.height-altofondo,Screen.width-anchologos-anchoicono,altofondo),textura,testStyle)||GUI.Button(new Rect(Screen.width-anchoicono,Screen.height-altoicono,anchoicono,altoicono),icono,transparenteicono)){
 			if(!muestra){
 				muestra=true;
 			}
